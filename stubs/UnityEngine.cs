@@ -1,13 +1,24 @@
 // Plain stand-in for the parts of the Unity engine that the scripts in src/ call; the engine itself
 // is not rebuilt. Resources reads the bundled text files beside the running program, WWW fetches
-// over HTTP from the host that ASSET_HOST names on this machine, and Debug writes to standard
-// output.
+// over HTTP from the host that ASSET_HOST names on this machine, Debug writes to standard output,
+// and MonoBehaviour runs a coroutine to its end at once.
 using System;
+using System.Collections;
 using System.IO;
 using System.Net.Http;
 
 namespace UnityEngine
 {
+	public class MonoBehaviour
+	{
+		public void StartCoroutine(IEnumerator routine)
+		{
+			while(routine.MoveNext())
+			{
+			}
+		}
+	}
+
 	public class TextAsset
 	{
 		public string text;
