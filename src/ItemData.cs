@@ -15,8 +15,8 @@ public class ItemData : IStoreAssets
     public const string DOUBLE_EXP_ITEM_ID = "zenrotro_mother_double_exp";
     
     /// <summary>
-    /// This currency's item id is "maxenemy", while the packs below name "crystal" as their
-    /// currency; those strings are what the store matches on.
+    /// This currency's item id is "maxenemy" (MAXENEMY_CURRENCY_ITEM_ID), which the packs below
+    /// name as their currency; those strings are what the store matches on.
     /// </summary>
     public static VirtualCurrency CRYSTAL_CURRENCY = new VirtualCurrency(
         /** Name **/ "maxenemy",
@@ -41,7 +41,7 @@ public class ItemData : IStoreAssets
         /** Description **/ "Desc",
         /** ItemId **/ "zenrotro_mother_maxenemy1",
         /** Number of currencies in the pack **/ 100,
-        /** Currency Related to this pack **/ "crystal",
+        /** Currency Related to this pack **/ MAXENEMY_CURRENCY_ITEM_ID,
         /** PurchaseType **/ new PurchaseWithMarket(new MarketItem(
             /** ItemId **/ "zenrotro_mother_maxenemy1",
             /** Market Price **/ 1.0
@@ -52,7 +52,7 @@ public class ItemData : IStoreAssets
         /** Description **/ "Desc",
         /** ItemId **/ "zenrotro_mother_maxenemy2",
         /** Number of currencies in the pack **/ 200,
-        /** Currency Related to this pack **/ "crystal",
+        /** Currency Related to this pack **/ MAXENEMY_CURRENCY_ITEM_ID,
         /** PurchaseType **/ new PurchaseWithMarket(new MarketItem(
             /** ItemId **/ "zenrotro_mother_maxenemy2",
             /** Market Price **/ 2.0
@@ -63,7 +63,7 @@ public class ItemData : IStoreAssets
         /** Description **/ "Desc",
         /** ItemId **/ "zenrotro_mother_maxenemy3",
         /** Number of currencies in the pack **/ 300,
-        /** Currency Related to this pack **/ "crystal",
+        /** Currency Related to this pack **/ MAXENEMY_CURRENCY_ITEM_ID,
         /** PurchaseType **/ new PurchaseWithMarket(new MarketItem(
             /** ItemId **/ "zenrotro_mother_maxenemy3",
             /** Market Price **/ 3.0
@@ -74,7 +74,7 @@ public class ItemData : IStoreAssets
         /** Description **/ "Desc",
         /** ItemId **/ "zenrotro_mother_maxenemy4",
         /** Number of currencies in the pack **/ 400,
-        /** Currency Related to this pack **/ "crystal",
+        /** Currency Related to this pack **/ MAXENEMY_CURRENCY_ITEM_ID,
         /** PurchaseType **/ new PurchaseWithMarket(new MarketItem(
             /** ItemId **/ "zenrotro_mother_maxenemy4",
             /** Market Price **/ 4.0

@@ -1,9 +1,11 @@
 using UnityEngine;
 using System.Collections;
+using Soomla.Store;
 
 /// <summary>
-/// Loads every master table from its bundled resource, then asks the data server for a fresh copy
-/// of each; a table keeps its bundled rows when the server does not answer.
+/// Loads every master table from its bundled resource, hands the store catalogue to the store, then
+/// asks the data server for a fresh copy of each table; a table keeps its bundled rows when the
+/// server does not answer.
 /// </summary>
 public class MasterLoader : MonoBehaviour
 {
@@ -20,6 +22,8 @@ public class MasterLoader : MonoBehaviour
 				StoryCharData.LoadMasters();
 				StoryScriptData.LoadMasters();
 				TextData.LoadMasters();
+
+				SoomlaStore.Initialize(new ItemData());
 
 				StartCoroutine(ChibiCharData.loadFromWWW());
 				StartCoroutine(EventTextData.loadFromWWW());

@@ -1,8 +1,28 @@
 // Plain stand-in for the Soomla store classes that src/ItemData.cs builds its catalogue from;
-// Soomla, a billing library, is not rebuilt. The constructors keep what they are given, and nothing
-// here buys anything.
+// Soomla, a billing library, is not rebuilt. The constructors keep what they are given,
+// SoomlaStore.Initialize checks the catalogue it is handed, and nothing here buys anything.
+using System;
+using System.Linq;
+
 namespace Soomla.Store
 {
+	public static class SoomlaStore
+	{
+		// Throws when a currency pack names a currency that the catalogue does not hold, since
+		// the store could not credit that pack.
+		public static void Initialize(IStoreAssets assets)
+		{
+			VirtualCurrency[] currencies = assets.GetCurrencies();
+			foreach(VirtualCurrencyPack pack in assets.GetCurrencyPacks())
+			{
+				if(!currencies.Any(c => c.ItemId == pack.CurrencyItemId))
+				{
+					throw new InvalidOperationException("Pack " + pack.ItemId + " names unknown currency " + pack.CurrencyItemId);
+				}
+			}
+		}
+	}
+
 	public interface IStoreAssets
 	{
 		int GetVersion();

@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using Soomla.Store;
 using Xunit;
 
 public class MasterLoaderTests
@@ -15,8 +16,9 @@ public class MasterLoaderTests
 		return port;
 	}
 
+	// Start hands the catalogue to the store, which refuses a pack whose currency it lacks.
 	[Fact]
-	public void StartFillsEveryTableFromTheBundledFilesWhenNoServerAnswers()
+	public void StartFillsEveryTableFromTheBundledFilesWhenNoServerAnswersAndStocksTheStore()
 	{
 		Environment.SetEnvironmentVariable("ASSET_HOST", "http://127.0.0.1:" + FreePort());
 		ChibiCharData.Masters = null;
@@ -44,5 +46,16 @@ public class MasterLoaderTests
 		Assert.Single(StoryCharData.Masters);
 		Assert.Equal(2, StoryScriptData.Masters.Length);
 		Assert.Single(TextData.Masters);
+
+		VirtualCurrencyPack pack = ItemData.MAXENEMY_1;
+		ItemData.MAXENEMY_1 = new VirtualCurrencyPack("maxenemy1", "Desc", pack.ItemId, 100, "crystal", pack.Purchase);
+		try
+		{
+			Assert.Throws<InvalidOperationException>(() => new MasterLoader().Start());
+		}
+		finally
+		{
+			ItemData.MAXENEMY_1 = pack;
+		}
 	}
 }
