@@ -50,12 +50,11 @@ public class ChibiCharData
 	
 		public static int GetCharIDByStageAndTarget(int stage, int target)
 		{
-				// FirstOrDefault gives null when no row matches, so reading charId then throws
-				// NullReferenceException.
+				// Gives 0 when no row matches.
 				ChibiCharData d = Masters
 						.Where(m => m.stage == stage && m.target == target)
 						.FirstOrDefault();
-				return d.charId;
+				return d == null ? 0 : d.charId;
 		}
 	
 		public static ChibiCharData GetByStageAndTarget(int stage, int target)

@@ -25,6 +25,7 @@ public class LookupTests
 	public void ChibiCharacterByStageAndTarget()
 	{
 		Assert.Equal(102, ChibiCharData.GetCharIDByStageAndTarget(1, 2));
+		Assert.Equal(0, ChibiCharData.GetCharIDByStageAndTarget(2, 2));
 		Assert.Equal(1, ChibiCharData.GetByStageAndTarget(1, 1).id);
 		Assert.Equal(3, ChibiCharData.GetByStageAndCharIdAndTarget(2, 101, 1).id);
 	}
