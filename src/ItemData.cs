@@ -21,7 +21,7 @@ public class ItemData : IStoreAssets
     public static VirtualCurrency CRYSTAL_CURRENCY = new VirtualCurrency(
         /** Name **/ "maxenemy",
         /** Description **/ "Desc",
-        /** ItemId **/ "maxenemy"
+        /** ItemId **/ MAXENEMY_CURRENCY_ITEM_ID
     );
     /// <summary>
     /// A LifetimeVG is bought once and stays owned.
@@ -29,8 +29,8 @@ public class ItemData : IStoreAssets
     public static LifetimeVG DOUBLE_EXP = new LifetimeVG(
         /** Name **/ "doubleexp",
         /** Description **/ "Desc",
-        /** ItemId **/ "zenrotro_mother_double_exp",
-        /** PurchaseType **/ new PurchaseWithMarket(ItemData.DOUBLE_EXP_ITEM_ID, 120)
+        /** ItemId **/ DOUBLE_EXP_ITEM_ID,
+        /** PurchaseType **/ new PurchaseWithMarket(DOUBLE_EXP_ITEM_ID, 120)
     );
     /// <summary>
     /// Packs scale linearly: pack n grants n×100 currency for a market price of n.0, e.g. pack 3
@@ -39,44 +39,44 @@ public class ItemData : IStoreAssets
     public static VirtualCurrencyPack MAXENEMY_1 = new VirtualCurrencyPack(
         /** Name **/ "maxenemy1",
         /** Description **/ "Desc",
-        /** ItemId **/ "zenrotro_mother_maxenemy1",
+        /** ItemId **/ MAXENEMY_ITEM_ID_1,
         /** Number of currencies in the pack **/ 100,
         /** Currency Related to this pack **/ MAXENEMY_CURRENCY_ITEM_ID,
         /** PurchaseType **/ new PurchaseWithMarket(new MarketItem(
-            /** ItemId **/ "zenrotro_mother_maxenemy1",
+            /** ItemId **/ MAXENEMY_ITEM_ID_1,
             /** Market Price **/ 1.0
         ))
     );
     public static VirtualCurrencyPack MAXENEMY_2 = new VirtualCurrencyPack(
         /** Name **/ "maxenemy2",
         /** Description **/ "Desc",
-        /** ItemId **/ "zenrotro_mother_maxenemy2",
+        /** ItemId **/ MAXENEMY_ITEM_ID_2,
         /** Number of currencies in the pack **/ 200,
         /** Currency Related to this pack **/ MAXENEMY_CURRENCY_ITEM_ID,
         /** PurchaseType **/ new PurchaseWithMarket(new MarketItem(
-            /** ItemId **/ "zenrotro_mother_maxenemy2",
+            /** ItemId **/ MAXENEMY_ITEM_ID_2,
             /** Market Price **/ 2.0
         ))
     );
     public static VirtualCurrencyPack MAXENEMY_3 = new VirtualCurrencyPack(
         /** Name **/ "maxenemy3",
         /** Description **/ "Desc",
-        /** ItemId **/ "zenrotro_mother_maxenemy3",
+        /** ItemId **/ MAXENEMY_ITEM_ID_3,
         /** Number of currencies in the pack **/ 300,
         /** Currency Related to this pack **/ MAXENEMY_CURRENCY_ITEM_ID,
         /** PurchaseType **/ new PurchaseWithMarket(new MarketItem(
-            /** ItemId **/ "zenrotro_mother_maxenemy3",
+            /** ItemId **/ MAXENEMY_ITEM_ID_3,
             /** Market Price **/ 3.0
         ))
     );
     public static VirtualCurrencyPack MAXENEMY_4 = new VirtualCurrencyPack(
         /** Name **/ "maxenemy4",
         /** Description **/ "Desc",
-        /** ItemId **/ "zenrotro_mother_maxenemy4",
+        /** ItemId **/ MAXENEMY_ITEM_ID_4,
         /** Number of currencies in the pack **/ 400,
         /** Currency Related to this pack **/ MAXENEMY_CURRENCY_ITEM_ID,
         /** PurchaseType **/ new PurchaseWithMarket(new MarketItem(
-            /** ItemId **/ "zenrotro_mother_maxenemy4",
+            /** ItemId **/ MAXENEMY_ITEM_ID_4,
             /** Market Price **/ 4.0
         ))
     );
