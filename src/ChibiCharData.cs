@@ -59,17 +59,15 @@ public class ChibiCharData
 	
 		public static ChibiCharData GetByStageAndTarget(int stage, int target)
 		{
-				ChibiCharData d = Masters
+				return Masters
 						.Where(m => m.stage == stage && m.target == target)
 						.FirstOrDefault();
-				return d;
 		}
 		public static ChibiCharData GetByStageAndCharIdAndTarget(int stage, int charId, int target)
 		{
-				ChibiCharData d = Masters
+				return Masters
 						.Where(m => m.stage == stage && m.charId == charId && m.target == target)
 						.FirstOrDefault();
-				return d;
 		}
 	
 		public static ChibiCharData MasterByID(int id)

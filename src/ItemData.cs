@@ -91,13 +91,11 @@ public class ItemData : IStoreAssets
     }
 
     public VirtualCurrency[] GetCurrencies() {
-        VirtualCurrency[] cs = {CRYSTAL_CURRENCY};
-        return cs;
+        return new VirtualCurrency[] {CRYSTAL_CURRENCY};
     }
 
     public VirtualGood[] GetGoods() {
-        VirtualGood[] gs = {DOUBLE_EXP};
-        return gs;
+        return new VirtualGood[] {DOUBLE_EXP};
     }
 
     /// <summary>
@@ -105,20 +103,18 @@ public class ItemData : IStoreAssets
     /// enough.
     /// </summary>
     public VirtualCurrencyPack[] GetCurrencyPacks() {
-        VirtualCurrencyPack[] cp = {
+        return new VirtualCurrencyPack[] {
             MAXENEMY_1,
             MAXENEMY_2,
             MAXENEMY_3,
             MAXENEMY_4,
         };
-        return cp;
     }
 
     /// <summary>
     /// No categories are defined, so an empty array is returned.
     /// </summary>
     public VirtualCategory[] GetCategories() {
-        VirtualCategory[] vc = {};
-        return vc;
+        return new VirtualCategory[] {};
     }
 }
